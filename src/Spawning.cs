@@ -14,7 +14,7 @@ public class Spawning : MonoBehaviour
             {
                 // Integer Random.Range excludes the upper bound, so choice always indexes a valid
                 // spawner.
-                int choice = (Random.Range(0, spawners.Length));
+                int choice = Random.Range(0, spawners.Length);
                 obstacles[i].position = spawners[choice].position;
             }
         }
